@@ -1,5 +1,4 @@
 using Dapper;
-using RenroBex.Model;
 using MidaVik_Lib.Controller;
 using MidaVik_Lib.Utils;
 using System.Linq;

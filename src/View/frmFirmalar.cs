@@ -247,11 +247,10 @@ namespace RenroBex.View
                 else
                 {
                     string[] strSplit = strName.Split('_');
-                    // Only three-part names reach AmbarCikar. Other names remove nothing, but the
-                    // tree is still rebuilt.
-                    if (strSplit.Length == 3)
+                    // Warehouse nodes have four-part names. AfterSelect has left the selected
+                    // warehouse's REFERANSID in dFirmRef, and that is what AmbarCikar removes.
+                    if (strSplit.Length == 4)
                     {
-                        dFirmRef = strSplit[1].ToInt();
                         if (cMain.AmbarCikar(dFirmRef, out strMessage))
                         {
                             MessageBox.Show(strMessage, "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

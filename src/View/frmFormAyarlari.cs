@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using RenroBex.Controller;
-using MidaVik_Lib.Data;
 using MidaVik_Lib.Utils;
 
 namespace RenroBex.View
