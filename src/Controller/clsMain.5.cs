@@ -249,8 +249,10 @@ namespace RenroBex.Controller
         /// </summary>
         public bool YeniKolonEkleme(out string strMessage)
         {
+            // GetFirm strSorgu'yu kullandığı için firmalar sorgu hazırlanmadan önce okunur.
+            DataTable dtFirmalar = GetFirm();
             strSorgu = "";
-            foreach (DataRow dRow in GetFirm().Rows)
+            foreach (DataRow dRow in dtFirmalar.Rows)
             {
                 for (int i = 0; i < strYeniKolonlar.GetLength(0); i++)
                 {

@@ -101,7 +101,7 @@ sealed partial class Session
     {
         var c = Db.C.CreateCommand();
         c.CommandText = sql;
-        foreach (var (k, v) in Vars) c.Parameters.AddWithValue(Param(k), v.Type.Store(v.Value) ?? DBNull.Value);
+        foreach (var (k, v) in Vars) c.Parameters.AddWithValue(Param(k), v.Type?.Store(v.Value) ?? v.Value ?? DBNull.Value);
         return c;
     }
     int NonQuery(string sql, string verb) { using var c = Cmd(sql); try { return c.ExecuteNonQuery(); } catch (SqliteException e) { throw Db.Map(e, verb); } }
@@ -321,7 +321,6 @@ sealed partial class Session
         foreach (var (un, list) in uniques) { var n = un ?? "UQ__" + name + "_" + string.Join("_", list); Db.AddObject(n, "UQ", "UNIQUE_CONSTRAINT", id); Db.AddIndex(t, n, true, false, true, list); }
         foreach (var (dn, c) in defaults) Db.AddObject(dn ?? $"DF__{name}__{c.Name}", "D", "DEFAULT_CONSTRAINT", id);
         Db.Invalidate();
-        Out.Done(0, null);
     }
 
     void CreateView(CreateViewStatement cv)
@@ -354,7 +353,7 @@ sealed partial class Session
             foreach (var k in cd.Constraints) if (k is NullableConstraintDefinition n) c.Null = n.Nullable;
             if (cd.DefaultConstraint != null) c.Def = Scalar(cd.DefaultConstraint.Expression, null).Sql;
             if (!c.Null && c.Def == null && Db.Scalar($"SELECT 1 FROM {Q(t.Name)} LIMIT 1") != null)
-                throw new SqlError(4901, $"ALTER TABLE only allows columns to be added that can contain nulls, or have a DEFAULT definition specified, or the column being added is an identity or timestamp column, or alternatively if none of the previous conditions are satisfied the table must be empty to allow addition of this column. Column '{c.Name}' cannot be added to non-empty table '{t.Name}' because it does not satisfy these conditions.");
+                throw new SqlError(4901, $"ALTER TABLE only allows columns to be added that can contain nulls, or have a DEFAULT definition specified. Column '{c.Name}' cannot be added to non-empty table '{t.Name}'.");
             string sqliteDef = !c.Null ? " NOT NULL DEFAULT " + (c.Def != null ? "(" + c.Def + ")" : c.Type.Affinity is "TEXT" ? "''" : "0") : "";
             Db.Exec($"ALTER TABLE {Q(t.Name)} ADD COLUMN {Q(c.Name)} {c.Type.Affinity}{sqliteDef}{(c.Type.IsStr ? " COLLATE NOCASE" : "")}");
             Db.AddColumn(t.Id, (int)(long)Db.Scalar("SELECT ifnull(max(column_id),0)+1 FROM sys_columns WHERE object_id=$0", t.Id), c);

@@ -44,6 +44,7 @@ sealed class Tds : IOut
             }
         }
         catch (Exception e) when (e is IOException or ObjectDisposedException or SocketException) { }
+        catch (Exception e) { Console.Error.WriteLine(e); } // a request it can't read ends this connection only
         finally { client.Close(); }
     }
 
@@ -199,11 +200,6 @@ sealed class Tds : IOut
                 if (len == 0) return (Fixed(t, size), null);
                 var v = d.AsSpan(p, len).ToArray(); p += len;
                 return (Fixed(t, size), FixedValue(t, v));
-            case 0x30: case 0x34: case 0x38: case 0x7F: case 0x32: case 0x3B: case 0x3E: case 0x3D: case 0x3C: case 0x7A: case 0x3A:
-                int fs = t switch { 0x30 or 0x32 => 1, 0x34 => 2, 0x38 or 0x3B or 0x7A or 0x3A => 4, _ => 8 };
-                byte nt = t switch { 0x30 or 0x34 or 0x38 or 0x7F => 0x26, 0x32 => 0x68, 0x3B or 0x3E => 0x6D, 0x3C or 0x7A => 0x6E, _ => 0x6F };
-                var fv = d.AsSpan(p, fs).ToArray(); p += fs;
-                return (Fixed(nt, fs), FixedValue(nt, fv));
             case 0x1F: return (null, null);
             case 0x6A: case 0x6C:
                 p++; prec = d[p++]; scale = d[p++]; len = d[p++];
@@ -229,6 +225,12 @@ sealed class Tds : IOut
                 if (t != 0x29) val = new DateTime(1, 1, 1).AddDays(d[p + tl] | d[p + tl + 1] << 8 | d[p + tl + 2] << 16).AddTicks(ticks);
                 p += len;
                 return (T(tn, 0, 0, scale), val);
+            case 0x63: case 0x23: // ntext/text (Mono sends an untyped NULL as ntext): max, collation, 4-byte length
+                p += 9; len = BitConverter.ToInt32(d, p); p += 4;
+                string ltn = t == 0x63 ? "ntext" : "text";
+                if (len == -1) return (T(ltn, -1), null);
+                string lv = (t == 0x63 ? Encoding.Unicode : Ansi(BitConverter.ToInt32(d, p - 9) & 0xFFFFF)).GetString(d, p, len); p += len;
+                return (T(ltn, -1), lv);
             case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
                 int max = BitConverter.ToUInt16(d, p); p += 2;
                 Encoding enc = Encoding.Unicode;
@@ -252,12 +254,6 @@ sealed class Tds : IOut
                 }
                 var type = T(name, max == 0xFFFF ? -1 : uni ? max / 2 : max);
                 return (type, bin ? raw : enc.GetString(raw));
-            case 0x23: case 0x63: case 0x22:
-                p += 4; if (t != 0x22) p += 5;
-                len = BitConverter.ToInt32(d, p); p += 4;
-                if (len < 0) return (T(t == 0x22 ? "image" : t == 0x23 ? "text" : "ntext"), null);
-                var lob = d.AsSpan(p, len).ToArray(); p += len;
-                return t == 0x22 ? (T("image"), lob) : (T(t == 0x23 ? "text" : "ntext"), (t == 0x23 ? Encoding.Latin1 : Encoding.Unicode).GetString(lob));
         }
         throw new SqlError(8016, $"The incoming tabular data stream (TDS) remote procedure call (RPC) protocol stream is incorrect. Type 0x{t:X2} is not supported by the stand-in.");
     }
@@ -285,6 +281,12 @@ sealed class Tds : IOut
 
     // ---- result sets ----
     public void Result(List<Expr> cols, List<object[]> rows)
+    {
+        long start = o.Position;
+        try { ResultSet(cols, rows); } catch { o.SetLength(start); throw; }
+    }
+
+    void ResultSet(List<Expr> cols, List<object[]> rows)
     {
         B(0x81); U16(cols.Count);
         foreach (var c in cols)
