@@ -73,10 +73,10 @@ namespace RenroBex.View
                 mainNode = treFirmalar.Nodes.Add(
                     "Firma_" + dtRow["NR"].ToString() + "_" + dtRow["REFERANSID"].ToString(),
                     "(   " + dtRow["NR"].ToString() + ") " + dtRow["NAME"].ToString());
-                // Group node "Ambar_{REFERANSID}" has the text "Ambar" with no "(". Because of
-                // that, AfterSelect ignores it.
+                // Group node "Ambar_{NR}" has the text "Ambar" with no "(". Because of that,
+                // AfterSelect ignores it; Kaydet reads the company number from its second part.
                 mainNode = mainNode.Nodes.Add(
-                    "Ambar_" + dtRow["REFERANSID"].ToString(),
+                    "Ambar_" + dtRow["NR"].ToString(),
                     "Ambar");
                 // The company number is quoted in the filter, so FIRMNR is compared as text.
                 foreach (DataRow dtRow1 in dtAmbarlar.Select("FIRMNR = '" + dtRow["NR"].ToString() + "'"))

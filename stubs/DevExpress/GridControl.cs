@@ -121,6 +121,7 @@ namespace DevExpress.XtraGrid
             Grid.DataSource = null;
             Grid.Columns.Clear();
             BuildColumns(Grid, view, dataSource, false);
+            newRow.Rows.Clear();
             newRow.Columns.Clear();
             BuildColumns(newRow, view, dataSource, false);
             foreach (DataGridViewColumn c in newRow.Columns) { c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; c.SortMode = DataGridViewColumnSortMode.NotSortable; }
@@ -318,18 +319,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        CurrencyManager Manager
-        {
-            get { return Grid.DataSource == null || Grid.BindingContext == null ? null : Grid.BindingContext[Grid.DataSource] as CurrencyManager; }
-        }
-
         void CommitGridEdit()
         {
             if (Grid.DataSource == null) return;
             try
             {
                 if (Grid.IsCurrentCellInEditMode) Grid.EndEdit();
-                var cm = Manager;
+                var cm = Grid.BindingContext == null ? null : Grid.BindingContext[Grid.DataSource] as CurrencyManager;
                 if (cm != null && cm.Position >= 0) cm.EndCurrentEdit();
                 if (Grid.CurrentRow != null) Grid.CurrentRow.ErrorText = "";
             }
@@ -477,7 +473,7 @@ namespace DevExpress.XtraGrid
             var checkedItem = lu as RepositoryItemCheckedComboBoxEdit;
             if (checkedItem != null)
             {
-                var clb = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle };
+                var clb = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Window };
                 var ticked = RepositoryItemCheckedComboBoxEdit.Split(value);
                 var items = checkedItem.Items.Cast<object>().ToList();
                 foreach (var it in items)
