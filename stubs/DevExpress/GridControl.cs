@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid
         object dataSource;
         BaseView mainView;
         int initDepth;
-        bool rebuildPending;
+        bool rebuildPending, rebuildScheduled;
         readonly List<RepositoryItem> watched = new List<RepositoryItem>();
         Control popup;
         DataGridView popupOwner;
@@ -37,18 +37,10 @@ namespace DevExpress.XtraGrid
             newRow.Dock = DockStyle.Bottom;
             newRow.ColumnHeadersVisible = false;
             newRow.ScrollBars = ScrollBars.None;
-            newRow.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             newRow.Visible = false;
             newRow.DialogKey = NewRowDialogKey;
-            newRow.DefaultCellStyle.SelectionBackColor = newRow.DefaultCellStyle.BackColor;
             newRow.DefaultCellStyle.SelectionForeColor = newRow.DefaultCellStyle.ForeColor;
-            newRow.RowPostPaint += (s, e) =>
-            {
-                if (newRow.ContainsFocus || newRow.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => !RepositoryItemLookUpEditBase.IsNull(c.Value))) return;
-                TextRenderer.DrawText(e.Graphics, "Click here to add a new row", newRow.Font,
-                    new Rectangle(e.RowBounds.Left + newRow.RowHeadersWidth, e.RowBounds.Top, e.RowBounds.Width - newRow.RowHeadersWidth, e.RowBounds.Height),
-                    SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-            };
+            newRow.DefaultCellStyle.BackColor = newRow.DefaultCellStyle.SelectionBackColor = SystemColors.Info;
             newRow.Enter += (s, e) => newRow.Invalidate();
             newRow.Leave += (s, e) => newRow.Invalidate();
             Controls.Add(Grid);
@@ -71,11 +63,12 @@ namespace DevExpress.XtraGrid
                 };
                 grid.CurrentCellChanged += (s, e) => grid.Invalidate();
             }
-            Grid.Scroll += (s, e) => ClosePopup(false);
+            Grid.Scroll += (s, e) => { ClosePopup(false); SyncNewRowWidths(); };
             Grid.Leave += (s, e) => { if (popup == null) CommitGridEdit(); };
             newRow.Leave += (s, e) => { if (popup == null) CommitNewRow(); };
             Grid.ColumnWidthChanged += (s, e) => SyncNewRowWidths();
-            Grid.Resize += (s, e) => SyncNewRowWidths();
+            Grid.Resize += (s, e) => FillColumns(Grid);
+            foreach (var sb in Grid.Controls.OfType<VScrollBar>()) sb.VisibleChanged += (s, e) => FillColumns(Grid);
         }
 
         public object DataSource
@@ -104,9 +97,10 @@ namespace DevExpress.XtraGrid
 
         internal void RequestRebuild()
         {
-            if (rebuildPending) return;
             rebuildPending = true;
-            if (IsHandleCreated && initDepth == 0) BeginInvoke((Action)(() => { if (rebuildPending) Rebuild(); }));
+            if (!IsHandleCreated || initDepth > 0 || rebuildScheduled) return;
+            rebuildScheduled = true;
+            BeginInvoke((Action)(() => { rebuildScheduled = false; if (rebuildPending) Rebuild(); }));
         }
 
         /// <summary>Lays the DataGridView out again from MainView's columns and binds it to DataSource.</summary>
@@ -124,7 +118,7 @@ namespace DevExpress.XtraGrid
             newRow.Rows.Clear();
             newRow.Columns.Clear();
             BuildColumns(newRow, view, dataSource, false);
-            foreach (DataGridViewColumn c in newRow.Columns) { c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; c.SortMode = DataGridViewColumnSortMode.NotSortable; }
+            foreach (DataGridViewColumn c in newRow.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (newRow.Columns.Count > 0) { newRow.Rows.Add(); newRow.Rows[0].HeaderCell.Value = "*"; }
             var bl = ListOf(dataSource) as IBindingList;
             newRow.Visible = newRow.Columns.Count > 0 && view != null && bl != null && bl.AllowNew
@@ -136,7 +130,7 @@ namespace DevExpress.XtraGrid
                 if (ri != null && !watched.Contains(ri)) { watched.Add(ri); ri.Changed += OnRepositoryItemChanged; }
             }
             if (dataSource != null) Grid.DataSource = dataSource;
-            SyncNewRowWidths();
+            FillColumns(Grid);
         }
 
         void OnRepositoryItemChanged(object sender, EventArgs e) { Grid.Invalidate(); newRow.Invalidate(); }
@@ -145,7 +139,36 @@ namespace DevExpress.XtraGrid
         {
             if (newRow.Columns.Count != Grid.Columns.Count) return;
             newRow.RowHeadersWidth = Grid.RowHeadersWidth;
-            for (int i = 0; i < Grid.Columns.Count; i++) newRow.Columns[i].Width = Grid.Columns[i].Width;
+            for (int i = 0; i < Grid.Columns.Count; i++)
+            {
+                // Mono scrolls whole columns: those scrolled off to the left have no display width.
+                newRow.Columns[i].Visible = Grid.GetColumnDisplayRectangle(i, false).Width > 0;
+                newRow.Columns[i].Width = Grid.Columns[i].Width;
+            }
+        }
+
+        /// <summary>Columns share the width by their Width (as DevExpress's ColumnAutoWidth), none below
+        /// its caption's width; when they do not fit the grid scrolls.</summary>
+        void FillColumns(DataGridView g)
+        {
+            var cols = g.Columns.Cast<DataGridViewColumn>().ToList();
+            int avail = g.ClientSize.Width - (g.RowHeadersVisible ? g.RowHeadersWidth : 0) - 4
+                - g.Controls.OfType<VScrollBar>().Where(v => v.Visible).Sum(v => v.Width);
+            var atMin = new HashSet<DataGridViewColumn>();
+            float weight;
+            int rest;
+            bool again;
+            do
+            {
+                var free = cols.Where(c => !atMin.Contains(c)).ToList();
+                weight = free.Sum(c => c.FillWeight);
+                rest = avail - atMin.Sum(c => c.MinimumWidth);
+                again = false;
+                foreach (var c in free)
+                    if (rest * c.FillWeight / weight < c.MinimumWidth) { atMin.Add(c); again = true; }
+            } while (again);
+            foreach (var c in cols) c.Width = atMin.Contains(c) ? c.MinimumWidth : Math.Max(c.MinimumWidth, (int)(rest * c.FillWeight / weight));
+            if (g == Grid) SyncNewRowWidths();
         }
 
         static DxGrid NewGrid(bool popupGrid)
@@ -156,7 +179,6 @@ namespace DevExpress.XtraGrid
                 AllowUserToDeleteRows = false,
                 AllowUserToAddRows = false,
                 AllowUserToResizeRows = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
                 BackgroundColor = SystemColors.Window,
                 EnableHeadersVisualStyles = false,
                 MultiSelect = false,
@@ -214,7 +236,8 @@ namespace DevExpress.XtraGrid
                 c.Name = string.IsNullOrEmpty(gc.Name) ? gc.FieldName : gc.Name;
                 c.HeaderText = string.IsNullOrEmpty(gc.Caption) ? gc.FieldName : gc.Caption;
                 c.FillWeight = gc.Width;
-                c.MinimumWidth = 20;
+                var font = c.HeaderCell.Style.Font ?? g.ColumnHeadersDefaultCellStyle.Font ?? g.Font;
+                c.MinimumWidth = Math.Min(160, TextRenderer.MeasureText(c.HeaderText, font).Width + 10);
                 gc.AppearanceCell.ApplyTo(c.DefaultCellStyle);
                 gc.AppearanceHeader.ApplyTo(c.HeaderCell.Style);
                 g.Columns.Add(c);
@@ -497,6 +520,7 @@ namespace DevExpress.XtraGrid
                 pg.BindingContext = new BindingContext();
                 BuildColumns(pg, ((RepositoryItemGridLookUpEdit)lu).View, lu.DataSource, true, lu.DisplayMember);
                 pg.DataSource = lu.DataSource;
+                pg.Resize += (s, e) => FillColumns(pg);
                 Action pick = () =>
                 {
                     var item = pg.CurrentRow == null ? null : pg.CurrentRow.DataBoundItem;
