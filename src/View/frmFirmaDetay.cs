@@ -76,6 +76,10 @@ namespace RenroBex.View
                 teEPosta.Text, teWebSitesi.Text, teVergiDairesi.Text, teVergiNo.Text, out strMessage))
             {
                 MessageBox.Show(strMessage, "Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (dFirmRef == 0)
+                {
+                    cMain.TablolariOlustur(teNo.Text);
+                }
                 this.Close();
             }
             else

@@ -571,6 +571,20 @@ namespace DevExpress.XtraGrid
         internal class DxGrid : DataGridView
         {
             internal Func<Keys, bool> DialogKey;
+            bool entering;
+            // A click that brings the focus here (from the new-item row, say) only focuses the clicked row;
+            // a further click on it opens the editor.
+            protected override void OnEnter(EventArgs e)
+            {
+                entering = true;
+                BeginInvoke((Action)(() => entering = false));
+                base.OnEnter(e);
+            }
+            protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+            {
+                e.Cancel = entering && MouseButtons != MouseButtons.None;
+                if (!e.Cancel) base.OnCellBeginEdit(e);
+            }
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 return (DialogKey != null && DialogKey(keyData)) || base.ProcessDialogKey(keyData);
