@@ -1256,32 +1256,41 @@ END
 
             #region Descriptıon
 
-            // Unlike the tables and indexes, these statements have no existence checks.
+            // Like the tables and indexes, each statement has an existence check:
             // sp_addextendedproperty raises an error when the description already exists, and ADD
             // CONSTRAINT raises one when the default already exists. So a second run for the same
-            // firm fails at this step, and VeriEkle and ViewEkle are not reached. Add an IF guard
-            // here before making the method re-runnable. This batch must run after the tables
+            // firm (its tables stay when the firm is removed) skips what is there and goes on to
+            // VeriEkle and ViewEkle. This batch must run after the tables
             // exist, which is why it is sent separately after the first batch. The defaults apply
             // only to rows inserted later without a value; rows already present keep NULL. The
             // code lists differ between tables: a sales order is 7 in ORDERFICHE.TYPE but 17 in
             // LOCK.TYPE. Do not copy codes from one column to another.
             strSorgu = @"
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_STKFICHE') AND c.name = N'TYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Satış İrsaliyesi,2-Alış İrsaliyesi,3-Satış İade İrsaliyesi,4-Alış İade İrsaliyesi,5-Ambar Transfer Fişi,11-Sayım Fazlası,12-Sayım Eksiği,13-Üretim Fişi,14-Sarf Fişi,15-Stok Çıkış Fişi,16-Stok Giriş Fişi,17-Fire Fişi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_STKFICHE', @level2type=N'COLUMN',@level2name=N'TYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_STKLINE') AND c.name = N'LINETYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_STKLINE', @level2type=N'COLUMN',@level2name=N'LINETYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_STKLINE') AND c.name = N'STOKTYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Malzeme,2-İndirim-3-Masraf' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_STKLINE', @level2type=N'COLUMN',@level2name=N'STOKTYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_ORDERFICHE') AND c.name = N'TYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'7-Satış Siparişi,8-Alış Siparişi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_ORDERFICHE', @level2type=N'COLUMN',@level2name=N'TYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_ORDERLINE') AND c.name = N'STOKTYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Malzeme,2-İndirim-3-Masraf' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_ORDERLINE', @level2type=N'COLUMN',@level2name=N'STOKTYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_PRICELIST') AND c.name = N'TYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Satış Fiyat Listesi,2-Satın Alma Fiyat Listesi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_PRICELIST', @level2type=N'COLUMN',@level2name=N'TYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_STKLOTLINE') AND c.name = N'TYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Satış İrsaliyesi,2-Alış İrsaliyesi,3-Satış İade İrsaliyesi,4-Alış İade İrsaliyesi,5-Ambar Transfer Fişi,11-Sayım Fazlası,12-Sayım Eksiği,13-Üretim Fişi,14-Sarf Fişi,15-Stok Çıkış Fişi,16-Stok Giriş Fişi,17-Fire Fişi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_STKLOTLINE', @level2type=N'COLUMN',@level2name=N'TYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_LOCK') AND c.name = N'TYPE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'1-Stok Kartı,2-Cari Hesap,3-Satış Faturası,4-Alım Faturası,5-Satış İade Faturası,6-Alım İade Faturası,7-Satış İrsaliyesi,8-Alım İrsaliyesi,9-Satış İade İrsaliyesi,10-Alım İade İrsaliyesi,11-Sayım Fazlası Fiş,12-Sayım Eksiği Fişi,13-Üretim Fişi,14-Sarf Fişi,15-Ambar Transfer Fişi,16-Stok Çıkış Fişi,17-Satış Siparişi,18-Alım Siparişi,19-Stok Giriş Fişi,20-Fire Fişi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_LOCK', @level2type=N'COLUMN',@level2name=N'TYPE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_PRODORD') AND c.name = N'STATUS')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'0 - Baslamadi
 1 - Devam Ediyor
 2 – Durduruldu
@@ -1290,6 +1299,7 @@ EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'0 - Baslamadi
 @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_PRODORD', 
 @level2type=N'COLUMN',@level2name=N'STATUS'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_WORKLINE') AND c.name = N'LINESTATUS')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'0:Başlamadı 
 1:Devam Ediyor 
 2:Durduruldu 
@@ -1298,46 +1308,70 @@ EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'0:Başlamadı
 @level1name=N'N_" + strFirmNo + @"_WORKLINE', @level2type=N'COLUMN',
 @level2name=N'LINESTATUS'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'DEMANDREF')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Talep Üst Bilgi Referansı' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'DEMANDREF'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'STOCKREF')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Stok Kartı Referansı' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'STOCKREF'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'UNTIL')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Birim' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'UNTIL'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'ORDER_AMOUNT')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Sipariş Miktarı' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'ORDER_AMOUNT'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'ORDER_PIECE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Sipariş Adeti' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'ORDER_PIECE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'ORDER_COSTING')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Sipariş Kosting' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'ORDER_COSTING'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'HAPPE_COSTING')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Gerçekleşen Kosting' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'HAPPE_COSTING'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'GIV_AMOUNT')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Verilen Miktar' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'GIV_AMOUNT'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'REM_AMOUNT')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Kalan Miktar' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'REM_AMOUNT'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'PRICE')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Fiyat' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'PRICE'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'CURRENCY')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Döviz Cinsi' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'CURRENCY'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'APPROVAL')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Sipariş Açabilir,Gerçekleşen Kosting Girebilir,Sipariş Onaylayabilir' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'APPROVAL'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'EXP_1')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Açıklama 1' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'EXP_1'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'EXP_2')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Açıklama 2' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'EXP_2'
 
+IF NOT EXISTS (SELECT * FROM sys.extended_properties p INNER JOIN sys.columns c ON c.object_id = p.major_id AND c.column_id = p.minor_id WHERE c.object_id = OBJECT_ID(N'N_" + strFirmNo + @"_DEMANDLINE') AND c.name = N'EXP_3')
 EXEC sys.sp_addextendedproperty @name=N'MS_Description', @value=N'Açıklama 3' , @level0type=N'SCHEMA',@level0name=N'dbo', @level1type=N'TABLE',@level1name=N'N_" + strFirmNo + @"_DEMANDLINE', @level2type=N'COLUMN',@level2name=N'EXP_3'
 
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_DEMAND_TEDARIKCI') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_DEMAND] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_DEMAND_TEDARIKCI]  DEFAULT ((0)) FOR [TEDARIKCI]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_DEMANDLINE_SEVK_ADET') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_DEMANDLINE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_DEMANDLINE_SEVK_ADET]  DEFAULT ((0)) FOR [SEVK_ADET]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_DEMANDLINE_CIKIS') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_DEMANDLINE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_DEMANDLINE_CIKIS]  DEFAULT ((0)) FOR [CIKIS]
 
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_STKFICHE_FASON') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_STKFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_STKFICHE_FASON]  DEFAULT (N'') FOR [FASON]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_STKFICHE_PRODORDREF') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_STKFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_STKFICHE_PRODORDREF]  DEFAULT ((0)) FOR [PRODORDREF]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_STKFICHE_WORKLINEREF') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_STKFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_STKFICHE_WORKLINEREF]  DEFAULT ((0)) FOR [WORKLINEREF]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_STKFICHE_PRODSTAT') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_STKFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_STKFICHE_PRODSTAT]  DEFAULT ((0)) FOR [PRODSTAT]
 
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_ORDERFICHE_ITHALAT_ORDER') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_ORDERFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_ORDERFICHE_ITHALAT_ORDER]  DEFAULT ((0)) FOR [ITHALAT_ORDER]
+IF OBJECT_ID(N'DF_N_" + strFirmNo + @"_ORDERFICHE_DURUM') IS NULL
 ALTER TABLE [dbo].[N_" + strFirmNo + @"_ORDERFICHE] ADD  CONSTRAINT [DF_N_" + strFirmNo + @"_ORDERFICHE_DURUM]  DEFAULT ((0)) FOR [DURUM]
 ";
             #endregion

@@ -65,6 +65,12 @@ namespace RenroBex.Tests
             Assert.True(cMain.FirmaCikar(7, out strMessage), strMessage);
             Assert.Empty(cMain.GetFirmalar().Select("NR = 7"));
             Assert.Empty(cMain.GetAmbarlar().Select("FIRMNR = 7"));
+
+            // A removed firm's tables stay: adding it again runs TablolariOlustur over them.
+            FirmaKaydet(cMain, 7, "Yedi A.Ş.");
+            Assert.True(cMain.TablolariOlustur("7"));
+            Assert.Equal(10, cnn.ExecuteScalar<int>("SELECT COUNT(*) FROM N_007_BIRIMLER"));
+            Assert.Equal(5, cnn.ExecuteScalar<int>("SELECT COUNT(*) FROM N_KDV WHERE FIRM_NO = 7"));
         }
 
         [Fact]
