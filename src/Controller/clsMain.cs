@@ -20,11 +20,13 @@ namespace RenroBex.Controller
         {
             bool blMessage = false;
             strMessage = "";
+            SqlTransaction trnRol = null;
             try
             {
-                // Each statement runs on its own against cDatabase.cnnMain with no enclosing
-                // transaction. If a later row fails, the rows already written stay in the database
-                // while the method returns false.
+                // Every statement runs in one transaction on cDatabase.cnnMain. If a later row
+                // fails, the rows already written are rolled back while the method returns false.
+                cDatabase.cnnMain.Open();
+                trnRol = cDatabase.cnnMain.BeginTransaction();
                 foreach (DataRow row in dtRol.Rows)
                 {
                     // Only rows the DataTable tracks as Added are inserted. The table must not
@@ -114,7 +116,7 @@ namespace RenroBex.Controller
                                 _SIPARISKOSTING = row["SIPARISKOSTING"],
                                 _URETIMRAPORLARI = row["URETIMRAPORLARI"],
                                 _MUHASEBEAKTARIMMENU = row["MUHASEBEAKTARIMMENU"]
-                            }) == 0)
+                            }, trnRol) == 0)
                         {
                             blMessage = true;
                         }
@@ -249,7 +251,7 @@ namespace RenroBex.Controller
                                            _URETIMRAPORLARI = row["URETIMRAPORLARI"],
                                            _MUHASEBEAKTARIMMENU = row["MUHASEBEAKTARIMMENU"],
                                            _REFERANSID = row["REFERANSID"]
-                                       }) == 0
+                                       }, trnRol) == 0
                                        ? true : false;
                       
                     }
@@ -264,19 +266,26 @@ namespace RenroBex.Controller
                     // ExecuteScalar reads the first column of the first row of the result set. A
                     // DELETE returns no rows, so the scalar is the default int 0, and this
                     // comparison does not reflect how many rows were removed.
-                    blMessage = (Dapper.SqlMapper.ExecuteScalar<int>(cDatabase.cnnMain, strSorgu, new { _REFERANSID = row.Value }) == 0) ? true : false;
+                    blMessage = (Dapper.SqlMapper.ExecuteScalar<int>(cDatabase.cnnMain, strSorgu, new { _REFERANSID = row.Value }, trnRol) == 0) ? true : false;
                 }
 
                 // Whatever the loops above recorded, reaching this line sets the result to true,
                 // so the method returns false only when an exception was caught.
+                trnRol.Commit();
                 blMessage = true;
             }
             catch (System.Exception HataMesaji)
             {
+                if (trnRol != null)
+                    trnRol.Rollback();
                 // Only the exception message is appended after a line break. The stack trace and
                 // inner exceptions are not included.
                 strMessage = "Kullanıcı Yetkileri Kayıt Edilirken Bilinmeyen Bir Hata Oluştu. Detay:\n" + HataMesaji.Message.ToString();
                 blMessage = false;
+            }
+            finally
+            {
+                cDatabase.cnnMain.Close();
             }
             return blMessage;
         }

@@ -26,6 +26,19 @@ sealed partial class Session
     public Session(IOut o) { Out = o; }
     public void Reset() { Vars.Clear(); NoCount = FmtOnly = Browse = false; ScopeId = null; RowCount = 0; }
 
+    /// <summary>The client's transaction (TDS transaction manager: 5 begin, 7 commit, 8 rollback) as a SQLite savepoint.</summary>
+    string tran;
+    public void Tran(int req)
+    {
+        if (req == 5 && tran == null) Db.Exec("SAVEPOINT " + (tran = "tran" + ++savepoint));
+        else if (req is 7 or 8 && tran != null)
+        {
+            Db.Exec((req == 8 ? "ROLLBACK TO " + tran + "; " : "") + "RELEASE " + tran);
+            Db.Invalidate();
+            tran = null;
+        }
+    }
+
     public static TSqlScript Parse(string sql)
     {
         var script = (TSqlScript)new TSql160Parser(true).Parse(new StringReader(sql), out var errors);

@@ -136,8 +136,9 @@ sealed class Tds : IOut
 
     void Tm(byte[] d)
     {
-        // transaction manager requests (BEGIN/COMMIT/ROLLBACK from SqlTransaction): acknowledged, not isolated
+        // transaction manager requests (BEGIN/COMMIT/ROLLBACK from SqlTransaction): a rollback undoes the work since BEGIN; not isolated
         int p = Headers(d), req = BitConverter.ToUInt16(d, p);
+        lock (Db.Lock) s.Tran(req);
         if (req == 5) { B(0xE3); var m = Mark(); B(8); B(8); U64(1); B(0); Patch(m); }
         else if (req is 7 or 8) { B(0xE3); var m = Mark(); B(req == 7 ? 9 : 10); B(0); B(8); U64(1); Patch(m); }
         Done(0xFD, 0, 0, 0);

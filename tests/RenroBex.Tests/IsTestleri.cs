@@ -174,6 +174,20 @@ namespace RenroBex.Tests
             int dRef = (int)drRol["REFERANSID"];
             Assert.True(cMain.SaveRol(cMain.GetRoller(), new Dictionary<int, int> { { dRef, dRef } }, out strMessage), strMessage);
             Assert.Empty(cMain.GetRoller().Select("NAME = 'Satış'"));
+
+            // A row that fails undoes the rows written before it, so saving again adds no duplicates.
+            dtRol = cMain.GetRoller();
+            dtRol.Columns["NAME"].MaxLength = -1;
+            DataRow drPlan = dtRol.NewRow();
+            drPlan["NAME"] = "Planlama";
+            dtRol.Rows.Add(drPlan);
+            DataRow drUzun = dtRol.NewRow();
+            drUzun["NAME"] = new string('K', 101);
+            dtRol.Rows.Add(drUzun);
+            Assert.False(cMain.SaveRol(dtRol, new Dictionary<int, int>(), out strMessage));
+            drUzun["NAME"] = "Kalite";
+            Assert.True(cMain.SaveRol(dtRol, new Dictionary<int, int>(), out strMessage), strMessage);
+            Assert.Single(cMain.GetRoller().Select("NAME = 'Planlama'"));
         }
 
         [Fact]
