@@ -25,8 +25,8 @@ namespace RenroBex.View
         private string strAdi = "";
         private string strFind = "";
         /// <summary>
-        /// Ekle adds a company when this is empty and a warehouse otherwise. Only warehouse
-        /// selection sets it, and only Ekle clears it.
+        /// Ekle adds a company when this is empty and a warehouse otherwise. Warehouse selection
+        /// sets it; company selection and Ekle clear it.
         /// </summary>
         private string strAmbarNo = "";
         /// <summary>
@@ -124,6 +124,7 @@ namespace RenroBex.View
                     strAdi = dRow["NAME"].ToString();
                     break;
                 }
+                strAmbarNo = "";
 
                 lblTanim.Text = "Firma Tanımı";
                 lblAciklama.Text = strFirmaAdi;

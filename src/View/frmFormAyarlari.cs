@@ -60,9 +60,11 @@ namespace RenroBex.View
         private void btnKaydet_Click(object sender, EventArgs e)
         {
             // FORM is a hidden column, so rows added through the bottom new-item row get no screen
-            // id from the user. Stamping every row with dFormType before saving gives them one.
+            // id from the user. Stamping every row but the deleted ones with dFormType before
+            // saving gives them one.
             foreach (DataRow dr in this.dtMain.Rows)
-                dr["FORM"] = this.dFormType;
+                if (dr.RowState != DataRowState.Deleted)
+                    dr["FORM"] = this.dFormType;
             // On failure the form stays open with the edits in place, and strMessage holds the
             // detail shown to the user.
             if (this.cMain.VeritabaninaKayit(this.dtMain, this.adpMain, out this.strMessage))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -89,11 +90,13 @@ namespace RenroBex.View
 
         private void btnKaydet_Click(object sender, EventArgs e)
         {
+            List<DataRow> lstSifrelenen = new List<DataRow>();
             foreach (DataRow dr in dtMain.Rows)
             {
                 if (dr.RowState == DataRowState.Added || dr.RowState == DataRowState.Modified)
                 {
                     dr["PASS"] = cMain.Encrypt(dr["PASS"].ToString());
+                    lstSifrelenen.Add(dr);
                 }
             }
             String hata;
@@ -104,6 +107,11 @@ namespace RenroBex.View
             }
             else
             {
+                // Kayıt olmazsa şifreler çözülmüş hâline döner; tekrar Kaydet onları bir kez şifreler.
+                foreach (DataRow dr in lstSifrelenen)
+                {
+                    dr["PASS"] = cMain.Decrypt(dr["PASS"].ToString());
+                }
                 MessageBox.Show(hata, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
