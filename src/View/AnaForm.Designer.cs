@@ -62,8 +62,8 @@ namespace RenroBex.View
             this.btnStokCikisFisi = new System.Windows.Forms.ToolStripMenuItem();
             this.btnUretimFisi = new System.Windows.Forms.ToolStripMenuItem();
             this.btnSarfFisi = new System.Windows.Forms.ToolStripMenuItem();
-            this.btnSatimFazlasiFisi = new System.Windows.Forms.ToolStripMenuItem();
-            this.btnSayinEksigiFisi = new System.Windows.Forms.ToolStripMenuItem();
+            this.btnSayimFazlasiFisi = new System.Windows.Forms.ToolStripMenuItem();
+            this.btnSayimEksigiFisi = new System.Windows.Forms.ToolStripMenuItem();
             this.btnTransferFisleri = new System.Windows.Forms.ToolStripMenuItem();
             this.ekranAyarlarıToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.faturalarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -418,8 +418,8 @@ namespace RenroBex.View
             this.btnStokCikisFisi,
             this.btnUretimFisi,
             this.btnSarfFisi,
-            this.btnSatimFazlasiFisi,
-            this.btnSayinEksigiFisi,
+            this.btnSayimFazlasiFisi,
+            this.btnSayimEksigiFisi,
             this.btnTransferFisleri});
             this.malzemeFişleriToolStripMenuItem.Name = "malzemeFişleriToolStripMenuItem";
             this.malzemeFişleriToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
@@ -453,19 +453,19 @@ namespace RenroBex.View
             this.btnSarfFisi.Text = "19 - Sarf Fişi Browser";
             this.btnSarfFisi.Click += new System.EventHandler(this.btnSarfFisi_Click);
             // 
-            // btnSatimFazlasiFisi
+            // btnSayimFazlasiFisi
             // 
-            this.btnSatimFazlasiFisi.Name = "btnSatimFazlasiFisi";
-            this.btnSatimFazlasiFisi.Size = new System.Drawing.Size(231, 22);
-            this.btnSatimFazlasiFisi.Text = "20 - Sayım Fazlası Fişi Browser";
-            this.btnSatimFazlasiFisi.Click += new System.EventHandler(this.btnSatimFazlasiFisi_Click);
+            this.btnSayimFazlasiFisi.Name = "btnSayimFazlasiFisi";
+            this.btnSayimFazlasiFisi.Size = new System.Drawing.Size(231, 22);
+            this.btnSayimFazlasiFisi.Text = "20 - Sayım Fazlası Fişi Browser";
+            this.btnSayimFazlasiFisi.Click += new System.EventHandler(this.btnSayimFazlasiFisi_Click);
             // 
-            // btnSayinEksigiFisi
+            // btnSayimEksigiFisi
             // 
-            this.btnSayinEksigiFisi.Name = "btnSayinEksigiFisi";
-            this.btnSayinEksigiFisi.Size = new System.Drawing.Size(231, 22);
-            this.btnSayinEksigiFisi.Text = "21 - Sayım Eksiği Fişi Browser";
-            this.btnSayinEksigiFisi.Click += new System.EventHandler(this.btnSayinEksigiFisi_Click);
+            this.btnSayimEksigiFisi.Name = "btnSayimEksigiFisi";
+            this.btnSayimEksigiFisi.Size = new System.Drawing.Size(231, 22);
+            this.btnSayimEksigiFisi.Text = "21 - Sayım Eksiği Fişi Browser";
+            this.btnSayimEksigiFisi.Click += new System.EventHandler(this.btnSayimEksigiFisi_Click);
             // 
             // btnTransferFisleri
             // 
@@ -760,8 +760,8 @@ namespace RenroBex.View
         private System.Windows.Forms.ToolStripMenuItem btnStokCikisFisi;
         private System.Windows.Forms.ToolStripMenuItem btnUretimFisi;
         private System.Windows.Forms.ToolStripMenuItem btnSarfFisi;
-        private System.Windows.Forms.ToolStripMenuItem btnSatimFazlasiFisi;
-        private System.Windows.Forms.ToolStripMenuItem btnSayinEksigiFisi;
+        private System.Windows.Forms.ToolStripMenuItem btnSayimFazlasiFisi;
+        private System.Windows.Forms.ToolStripMenuItem btnSayimEksigiFisi;
         private System.Windows.Forms.ToolStripMenuItem btnTransferFisleri;
         private System.Windows.Forms.ToolStripMenuItem btnStokBrowser;
         private System.Windows.Forms.ToolStripMenuItem browserAyarlarıToolStripMenuItem;

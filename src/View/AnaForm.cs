@@ -233,12 +233,12 @@ namespace RenroBex.View
             Ayarlar(19);
         }
 
-        private void btnSatimFazlasiFisi_Click(object sender, EventArgs e)
+        private void btnSayimFazlasiFisi_Click(object sender, EventArgs e)
         {
             Ayarlar(20);
         }
 
-        private void btnSayinEksigiFisi_Click(object sender, EventArgs e)
+        private void btnSayimEksigiFisi_Click(object sender, EventArgs e)
         {
             Ayarlar(21);
         }
