@@ -79,14 +79,14 @@ namespace RenroBex.View
                     "Ambar_" + dtRow["NR"].ToString(),
                     "Ambar");
                 // The company number is quoted in the filter, so FIRMNR is compared as text.
-                foreach (DataRow dtRow1 in dtAmbarlar.Select("FIRMNR = '" + dtRow["NR"].ToString() + "'"))
+                foreach (DataRow dtAmbarRow in dtAmbarlar.Select("FIRMNR = '" + dtRow["NR"].ToString() + "'"))
                 {
                     // Warehouse key is "Ambar_{ambar NR}_{firm REFERANSID}_{firm NR}". For
                     // example, "Ambar_3_12_5" splits into four parts. Save and AfterSelect rely on
                     // that count.
                     mainNode.Nodes.Add(
-                        "Ambar_" + dtRow1["NR"].ToString() + "_" + dtRow["REFERANSID"].ToString() + "_" + dtRow["NR"].ToString(),
-                        "(   " + dtRow1["NR"].ToString() + ") " + dtRow1["NAME"].ToString());
+                        "Ambar_" + dtAmbarRow["NR"].ToString() + "_" + dtRow["REFERANSID"].ToString() + "_" + dtRow["NR"].ToString(),
+                        "(   " + dtAmbarRow["NR"].ToString() + ") " + dtAmbarRow["NAME"].ToString());
                 }
             }
         }
@@ -110,13 +110,13 @@ namespace RenroBex.View
 
         private void treFirmalar_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string str = treFirmalar.SelectedNode.Name;
-            string str2 = treFirmalar.SelectedNode.Text;
-            if (str.Contains("Firma_"))
+            string strName = treFirmalar.SelectedNode.Name;
+            string strText = treFirmalar.SelectedNode.Text;
+            if (strName.Contains("Firma_"))
             {
-                string[] strSplit = str.Split('_');
+                string[] strSplit = strName.Split('_');
                 // Only the first row with this REFERANSID is used.
-                foreach (DataRow dRow in dtFirmalar.Select("REFERANSID = " + strSplit[2].ToString()))
+                foreach (DataRow dRow in dtFirmalar.Select("REFERANSID = " + strSplit[2]))
                 {
                     strFirmaAdi = "(   " + dRow["NR"].ToString() + ") " + dRow["NAME"].ToString();
                     dFirmRef = dRow["REFERANSID"].ToInt();
@@ -137,24 +137,24 @@ namespace RenroBex.View
             {
                 // Selecting the "Ambar" group node changes none of the fields or flags, so the
                 // previous selection stays in effect.
-                if (str2.Contains("("))
+                if (strText.Contains("("))
                 {
                     lblTanim.Text = "Ambar Tanımı";
-                    string[] strSplit = str.Split('_');
+                    string[] strSplit = strName.Split('_');
                     if (strSplit.Length == 4)
                     {
-                        strFind = "NR = " + strSplit[1].ToString() + " AND FIRMNR = " + strSplit[3].ToString();
-                        strFirmNo = strSplit[3].ToString();
-                        strAmbarNo = strSplit[2].ToString();
+                        strFind = "NR = " + strSplit[1] + " AND FIRMNR = " + strSplit[3];
+                        strFirmNo = strSplit[3];
+                        strAmbarNo = strSplit[2];
                         // This is a provisional value. It is replaced by the warehouse row's
                         // REFERANSID when the lookup finds a row.
                         dFirmRef = strFirmNo.ToInt();
                     }
                     else
                     {
-                        strFind = "REFERANSID = " + strSplit[1].ToString();
-                        strAmbarNo = strSplit[1].ToString();
-                        strFirmNo = strSplit[2].ToString();
+                        strFind = "REFERANSID = " + strSplit[1];
+                        strAmbarNo = strSplit[1];
+                        strFirmNo = strSplit[2];
                         dFirmRef = strSplit[3].ToInt();
                     }
                     foreach (DataRow dRow in dtAmbarlar.Select(strFind))
@@ -338,13 +338,13 @@ namespace RenroBex.View
                     // the second part.
                     if (strSplit.Length == 4)
                     {
-                        strFind = "FIRMNR = " + strSplit[3].ToString();
-                        strFirmNo = strSplit[3].ToString();
+                        strFind = "FIRMNR = " + strSplit[3];
+                        strFirmNo = strSplit[3];
                     }
                     else
                     {
-                        strFind = "FIRMNR = " + strSplit[1].ToString();
-                        strFirmNo = strSplit[1].ToString();
+                        strFind = "FIRMNR = " + strSplit[1];
+                        strFirmNo = strSplit[1];
                     }
                     foreach (DataRow dRow in dtAmbarlar.Select(strFind))
                     {
