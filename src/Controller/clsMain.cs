@@ -1,3 +1,4 @@
+using Dapper;
 using DevExpress.XtraEditors;
 using MidaVik_Lib.Controller;
 using MidaVik_Lib.Model;
@@ -59,7 +60,7 @@ namespace RenroBex.Controller
                         // true branch is taken. Each row value is passed through as an object. A
                         // row missing any of the named columns throws ArgumentException and ends
                         // the whole save in the catch block.
-                        if (Dapper.SqlMapper.ExecuteScalar<int>(cDatabase.cnnMain, strSorgu,
+                        if (cDatabase.cnnMain.ExecuteScalar<int>(strSorgu,
                             new
                             {
                                 _NAME = row["NAME"],
@@ -193,7 +194,7 @@ namespace RenroBex.Controller
                         // As with the insert, the UPDATE returns no rows, so the scalar comes back
                         // as 0. The flag therefore does not show whether a row with this
                         // REFERANSID existed.
-                        blMessage = Dapper.SqlMapper.ExecuteScalar<int>(cDatabase.cnnMain, strSorgu,
+                        blMessage = cDatabase.cnnMain.ExecuteScalar<int>(strSorgu,
                                        new
                                        {
                                            _NAME = row["NAME"],
@@ -251,8 +252,7 @@ namespace RenroBex.Controller
                                            _URETIMRAPORLARI = row["URETIMRAPORLARI"],
                                            _MUHASEBEAKTARIMMENU = row["MUHASEBEAKTARIMMENU"],
                                            _REFERANSID = row["REFERANSID"]
-                                       }, trnRol) == 0
-                                       ? true : false;
+                                       }, trnRol) == 0;
                       
                     }
                 }
@@ -266,7 +266,7 @@ namespace RenroBex.Controller
                     // ExecuteScalar reads the first column of the first row of the result set. A
                     // DELETE returns no rows, so the scalar is the default int 0, and this
                     // comparison does not reflect how many rows were removed.
-                    blMessage = (Dapper.SqlMapper.ExecuteScalar<int>(cDatabase.cnnMain, strSorgu, new { _REFERANSID = row.Value }, trnRol) == 0) ? true : false;
+                    blMessage = cDatabase.cnnMain.ExecuteScalar<int>(strSorgu, new { _REFERANSID = row.Value }, trnRol) == 0;
                 }
 
                 // Whatever the loops above recorded, reaching this line sets the result to true,
@@ -280,7 +280,7 @@ namespace RenroBex.Controller
                     trnRol.Rollback();
                 // Only the exception message is appended after a line break. The stack trace and
                 // inner exceptions are not included.
-                strMessage = "Kullanıcı Yetkileri Kayıt Edilirken Bilinmeyen Bir Hata Oluştu. Detay:\n" + HataMesaji.Message.ToString();
+                strMessage = "Kullanıcı Yetkileri Kayıt Edilirken Bilinmeyen Bir Hata Oluştu. Detay:\n" + HataMesaji.Message;
                 blMessage = false;
             }
             finally
@@ -304,7 +304,7 @@ namespace RenroBex.Controller
 
             // DataTable.Load builds the columns from the reader's schema. An id that matches no
             // row returns an empty table that still has those columns.
-            dttFirma.Load(Dapper.SqlMapper.ExecuteReader(cDatabase.cnnMain, strSorgu, new { _NR = dFirmNo }));
+            dttFirma.Load(cDatabase.cnnMain.ExecuteReader(strSorgu, new { _NR = dFirmNo }));
 
             return dttFirma;
         }
@@ -320,7 +320,7 @@ namespace RenroBex.Controller
             // three digits comes back from STR as "***". A NULL NR stays NULL.
             strSorgu = @"SELECT REPLACE(STR(NR, 3), SPACE(1), '0') NR FROM N_FIRM";
 
-            dttFirma.Load(Dapper.SqlMapper.ExecuteReader(cDatabase.cnnMain, strSorgu));
+            dttFirma.Load(cDatabase.cnnMain.ExecuteReader(strSorgu));
 
             return dttFirma;
         }
