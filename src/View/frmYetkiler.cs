@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using RenroBex.Controller;
+using MidaVik_Lib.Utils;
 
 #endregion
 
@@ -59,7 +60,7 @@ namespace RenroBex.View
                 object objRef = drRol["REFERANSID"];
                 if (objRef != DBNull.Value && (drRol.RowState == DataRowState.Unchanged || drRol.RowState == DataRowState.Modified))
                 {
-                    int dRef = Convert.ToInt32(objRef);
+                    int dRef = objRef.ToInt();
                     dctRol[dRef] = dRef;
                 }
                 gvRol.DeleteRow(dSatir);
